@@ -255,7 +255,7 @@ public class DemoManager : MonoBehaviour {
 
 	public void showNextCar(){
 
-		AdMander.Instance.BtnClick ("jishucar");
+		ADManger.Instance.BtnClick ("jishucar");
 
 		GiftCarText.SetActive (false);
 		ButtonSound.Play ();
@@ -384,7 +384,7 @@ public class DemoManager : MonoBehaviour {
 
 	public void showPreviousCar(){
 
-		AdMander.Instance.BtnClick ("jishucar");
+		ADManger.Instance.BtnClick ("jishucar");
 
 		GiftCarText.SetActive (false);
 		
@@ -533,7 +533,7 @@ public class DemoManager : MonoBehaviour {
 		ButtonSound.Play();
 		Collorno = no;
 
-		AdMander.Instance.BtnClick ("CountColor");
+		ADManger.Instance.BtnClick ("CountColor");
 
 		if (index != 1 && index != 2 && index != 3 && index != 6 && index != 7 && index != 9 ) {
 
@@ -918,7 +918,7 @@ public class DemoManager : MonoBehaviour {
 
 		// Rewarded ad. On success the helper is expected to call CarOneBack by name on this
 		// object, so renaming that method breaks the unlock.
-		AdMander.Instance. ShowReward ("CarOneBack", "DemoManager", gameObject, null);
+		ADManger.Instance. ShowReward ("CarOneBack", "DemoManager", gameObject, null);
 
 	}
 
@@ -935,7 +935,7 @@ public class DemoManager : MonoBehaviour {
 
 		print ("----解锁----");
 
-		AdMander.Instance. ShowReward ("CarTwoBack", "DemoManager", gameObject, null);
+		ADManger.Instance. ShowReward ("CarTwoBack", "DemoManager", gameObject, null);
 
 	}
 
@@ -952,7 +952,7 @@ public class DemoManager : MonoBehaviour {
 
 		print ("----解锁----");
 
-		AdMander.Instance. ShowReward ("CarThreeBack", "DemoManager", gameObject, null);
+		ADManger.Instance. ShowReward ("CarThreeBack", "DemoManager", gameObject, null);
 
 	}
 

@@ -328,6 +328,7 @@ public class GearSwich  : MonoBehaviour
     }
     public void Update()
     { 
+        breakon = imt.breakon; //刹车开, read by the stop-line triggers
         if (imt.currentSpeed >= 60 && speedchk == 0 && SceneChk != 4) //速度达到60
         {
             speedchk = 1; 

@@ -128,6 +128,7 @@ public class SceneJuhang : MonoBehaviour
         Screen.sleepTimeout = (SleepTimeout.NeverSleep); //화면잠금 방지
         // Forces 1280x720 fullscreen every time this object wakes.
         Screen.SetResolution(1280, 720, true);
+        Main(); // the road course's setup: checkScene 0, keyready and Navi2RawImg
     }
 
     public void Start()
@@ -951,8 +952,8 @@ public class SceneJuhang : MonoBehaviour
 
 
     /// <summary>
-    /// Unity does not call a method named Main on its own. Navi2 reads Navi2RawImg, so this must
-    /// run before the first cue unless that field is set in the Inspector.
+    /// The engine does not call a method named Main on its own, so Awake calls it. Navi2 reads
+    /// Navi2RawImg, so this must run before the first cue unless that field is set in the Inspector.
     /// </summary>
     public void Main()
     {
