@@ -21,9 +21,26 @@ public abstract class Play
         Input.touchCount = 0;
     }
 
+    protected const float Frame = 1f / 30f;
+
     protected static void Load(string scene)
     {
         Scenes.Load(scene);
+    }
+
+    /// <summary>A driving scene with the saved car, after its first frame.</summary>
+    protected static GearSwich Drive(string scene, int car = 0)
+    {
+        PlayerPrefs.SetInt("carnum", car);
+        Load(scene);
+        Wait(Frame);
+        return Find<GearSwich>();
+    }
+
+    /// <summary>Tells the object's triggers that the main car enters or leaves it.</summary>
+    protected static void Touch(string trigger, string message = "OnTriggerEnter")
+    {
+        Obj(trigger).SendMessage(message, Obj("MainCar").GetComponent<Collider>());
     }
 
     protected static void Wait(float seconds)
