@@ -36,8 +36,9 @@ public static class Scenes
     public static string Load(string scene)
     {
         SceneManager.requested = null;
-        if (int.TryParse(scene, out int index)) scene = index >= 0 && index < buildIndex.Length ? buildIndex[index] : "build index " + index;
-        if (Array.IndexOf(buildIndex, scene) < 0) return "no such scene: " + scene;
+        string asked = scene;
+        if (int.TryParse(scene, out int index)) scene = index >= 0 && index < buildIndex.Length ? buildIndex[index] : null;
+        if (scene == null || Array.IndexOf(buildIndex, scene) < 0) return "no such scene: " + asked;
         Engine.Clear();
         named = new Dictionary<string, GameObject>();
         if (scene == "New_first_Scene") Menu();
