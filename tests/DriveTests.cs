@@ -240,14 +240,21 @@ public class DriveTests : Play
         Assert.Equal(5f, gear.mytimer540);
     }
 
-    [Fact]
-    public void SuddenStopThenEndBox()
+    /// <summary>The function course at chapter 2, driving, when the sudden stop is called.</summary>
+    static GearSwich SuddenStop()
     {
         GearSwich gear = Drive("Car_Drive_Ginung");
         gear.scrollp.SetActive(false);
         gear.ButtoncheckFun(2);
         Wait(1.2f);
         gear.DolBalVar = 1;
+        return gear;
+    }
+
+    [Fact]
+    public void SuddenStopThenEndBox()
+    {
+        GearSwich gear = SuddenStop();
         Wait(Frame);
         Assert.Equal(25, gear.audiovar);
         Assert.True(gear.pointer12.activeSelf);
@@ -273,11 +280,7 @@ public class DriveTests : Play
     [Fact]
     public void SuddenStopWithoutBrakeCostsTen()
     {
-        GearSwich gear = Drive("Car_Drive_Ginung");
-        gear.scrollp.SetActive(false);
-        gear.ButtoncheckFun(2);
-        Wait(1.2f);
-        gear.DolBalVar = 1;
+        GearSwich gear = SuddenStop();
         Wait(2.1f);
         Assert.Equal(90, gear.score);
         Assert.Equal("未能按指示完成故障处理操作。", gear.gamjumtxt.text);
