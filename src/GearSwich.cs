@@ -540,7 +540,7 @@ public class GearSwich  : MonoBehaviour
                 // Cars 1 and 2 are judged on the joystick gear instead of the slider.
                 if(audiovar == 29)
                 {
-                    if(imt6.GearNum == 1 || imt6.GearNum == 1)
+                    if(imt6.GearNum == 1 || imt6.GearNum == 6)
                     {
                         if(sidegearswnum == 0 && !(mytimer10 < 0))
                         {
@@ -565,7 +565,7 @@ public class GearSwich  : MonoBehaviour
                 }
                 if (audiovar == 29)
                 {
-                    if ((imt6.GearNum == 1 || imt6.GearNum == 1 || sidegearswnum != 0) && !(mytimer10 > 0))
+                    if (((imt6.GearNum != 1 && imt6.GearNum != 6) || sidegearswnum != 0) && !(mytimer10 > 0))
                     {
                         gamjumwin(3);
                         gamjum.Play();

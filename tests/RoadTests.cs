@@ -48,9 +48,9 @@ public class RoadTests : Play
     }
 
     /// <summary>The road course with the car in D and the handbrake off, at the end box.</summary>
-    static GearSwich AtTheEndBox()
+    static GearSwich AtTheEndBox(int car = 0)
     {
-        GearSwich gear = Drive("Car_Drive_Juhang");
+        GearSwich gear = Drive("Car_Drive_Juhang", car);
         gear.safebeltswf();
         gear.keysw();
         gear.sidegearsw();
@@ -79,6 +79,24 @@ public class RoadTests : Play
         gear.gamjumokwin();
         Wait(1);
         Assert.True(gear.ButtonCh3.activeSelf);
+    }
+
+    [Fact]
+    public void StickCarParksInFirstOrReverseElseTimesOut()
+    {
+        GearSwich gear = AtTheEndBox(1);
+        gear.imt4.CRvarIn = 3;
+        gear.sidegearsw();
+        gear.imt6.GearNum = 6;
+        Wait(Frame);
+        Assert.Equal(30, gear.audiovar);
+        Assert.Equal("已结束所有测试。", gear.helptext.text);
+        gear = AtTheEndBox(1);
+        gear.imt6.GearNum = 2;
+        gear.sidegearsw();
+        Wait(60.1f);
+        Assert.Equal(30, gear.audiovar);
+        Assert.Equal("未能在给定时间内完成操作。", gear.gamjumtxt.text);
     }
 
     [Fact]
