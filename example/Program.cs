@@ -63,6 +63,9 @@ public static class Program
             case "key":
                 Input.PressKey(Enum.Parse<KeyCode>(w[1]));
                 return w[1] + " down for the next frame";
+            case "touch":
+                Input.touchCount = int.Parse(w[1]);
+                return "fingers on the screen: " + w[1];
             case "activate":
                 Object(w[1]).SetActive(true);
                 return w[1] + " activated";

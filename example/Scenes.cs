@@ -21,6 +21,7 @@ public static class Scenes
         "EngineSound_Lambor", "EngineSound_Ferrari", "EngineSound_Bugatti", "EngineSound_LaFerrari",
         "InsideView", "InsideViewSuperCar", "InsideViewK9", "InsideViewFerrari", "InsideViewBugatti",
         "pointer1", "pointer2", "pointer3", "pointer4", "pointer5", "pointer8", "pointer10", "pointer11", "pointer92",
+        "OpenDoorBtn", "OpenDoorBtnLafe", "colormenu", "CarSelectOkBtn",
     };
 
     /// <summary>The driving rig's "Panel": the pause menu and the prompts GearSwich finds by name.</summary>
@@ -173,10 +174,9 @@ public static class Scenes
         course.imt5 = Obj("MainCar").AddComponent<SkiddingScript2>();
         Obj("navi2").AddComponent<RawImage>();
         Fill(course);
-        // The signals' phases: each lane's go offset, then stop; the walk signals go on 0.5.
-        SignLightAniILBAN ilban = Signal<SignLightAniILBAN>(0.415f, 0.21f, 0.345f, 0f);
-        SignWalk_4_1 walk1 = Signal<SignWalk_4_1>(0.5f, 0f);
-        SignWalk_4_2 walk2 = Signal<SignWalk_4_2>(0.5f, 0f);
+        SignLightAniILBAN ilban = New("SignLightAniILBAN").AddComponent<SignLightAniILBAN>();
+        SignWalk_4_1 walk1 = New("SignWalk_4_1").AddComponent<SignWalk_4_1>();
+        SignWalk_4_2 walk2 = New("SignWalk_4_2").AddComponent<SignWalk_4_2>();
         StopLinecolliderIlban entry = New("StopLine11").AddComponent<StopLinecolliderIlban>();
         entry.InColl = 11;
         entry.imt3 = gear;
@@ -205,14 +205,6 @@ public static class Scenes
         GameObject sepia = New("SepiaCamera");
         sepia.AddComponent<Camera>();
         sepia.AddComponent<SepiaToneEffect>();
-    }
-
-    static T Signal<T>(params float[] steps) where T : SignLightAniILBAN
-    {
-        T sign = New(typeof(T).Name).AddComponent<T>();
-        sign.vPosSteps = steps;
-        sign.holdTimes = Array.ConvertAll(steps, _ => 6f);
-        return sign;
     }
 
     static void Truck(SceneJuhang course, string name, int collName)

@@ -10,8 +10,8 @@ using UnityEngine;
 public class SignLightAniILBAN : MonoBehaviour
 {
     public float vPos;
-    public float[] vPosSteps;
-    public float[] holdTimes;
+    public float[] vPosSteps = { 0.415f, 0.21f, 0.345f, 0f }; // each lane's go offset, then stop
+    public float[] holdTimes = { 6f, 6f, 6f, 6f };
 
     public void Start()
     {
