@@ -338,7 +338,7 @@ public class DemoManager : MonoBehaviour {
 				if (GiftData3 == 9) {
 
 					CarSelectOkBtn.SetActive (true);
-					GiftCarText.SetActive (true);
+					GiftCarText.SetActive (false);
 
 				} else {
 

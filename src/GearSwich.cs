@@ -879,7 +879,9 @@ public class GearSwich  : MonoBehaviour
                 helptext.text = "请在规定时间内完成换挡操作。";
                 helptext.fontSize = 26; //字体大小
                 timertext.text = string.Empty; //计时器文字删除
+                imt.brakeenter();
                 slider.value = 0f; //刹车档
+                imt.brakeexit();
                 score -= 5;//减5分
                 scoretext.text = score.ToString();//调用score.ToString()计分方法
                 pointer9.SetActive(false); //点9关
@@ -887,7 +889,7 @@ public class GearSwich  : MonoBehaviour
         }
         else
         {
-            if(audiovar == 4 && !(mytimer10 > 0) && imt6.GearNum != 2)
+            if(audiovar == 4 && !(mytimer10 > 0) && imt6.GearNum != 6)
             {
                 gamjum.Play();
                 gamjumwin(3);
@@ -954,7 +956,7 @@ public class GearSwich  : MonoBehaviour
         }
         else
         {
-            if(audiovar == 5 && !(mytimer10 > 0) && imt6.GearNum != 0)
+            if(audiovar == 5 && gamjumvar != 1 && !(mytimer10 > 0) && imt6.GearNum != 0)
             {
                 slider.enabled = true;
                 imt.brakeenter();
@@ -1127,14 +1129,21 @@ public class GearSwich  : MonoBehaviour
             pointer4.SetActive(false); //点4关
             timertext.text = string.Empty; //计时器文字删除
         }
-        if (lightsw == 1 && audiovar == 12 && !ddingdong.isPlaying && !(mytimer10 >= 0))
+        if ((lightsw == 1 || lightupsw == 1) && audiovar == 12 && !ddingdong.isPlaying && !(mytimer10 >= 0))
         {
             gamjumwin(3);
             gamjum.Play();
             audiovar = 13;
             pointer4.SetActive(false); //点4关
             pointer5.SetActive(false); //点5关
-            lightSW();
+            if (lightupsw == 1)
+            {
+                lightupSW(); //远光灯关
+            }
+            else
+            {
+                lightSW();
+            }
             helptext.text = "未能按时完成近光灯操作。";
             helptext.fontSize = 30; //字体大小
             timertext.text = string.Empty; //计时器文字删除
@@ -1275,6 +1284,7 @@ public class GearSwich  : MonoBehaviour
             else if (randomvar == 1)
             {
                 arrowlight.Play();
+                gamjumsw = 0;
                 helptext.text = "请按照指示打开转向灯。";
             }
             audiovar = 14;
@@ -1376,11 +1386,11 @@ public class GearSwich  : MonoBehaviour
                 pointer10.SetActive(false); //点10关
                 pointer11.SetActive(false); //点11关
                 arrowlight2 = 0;
-                // These restarts only switch the lenses on again. The arrow flags are already 0
-                // just before.
-                StartCoroutine(allowlight2());
+                // The flags are 0, so the switch-off calls below leave the blinking alone: it is
+                // stopped here, and dangerSW's off path puts the lenses out.
+                StopCoroutine("allowlight2");
                 arrowlight1 = 0;
-                StartCoroutine(allowlight());
+                StopCoroutine("allowlight");
                 helptext.text = "未能按时完成转向操作。";
                 timertext.text = string.Empty; //计时器文字删除
                 score -= 5;//减5分
@@ -1502,7 +1512,7 @@ public class GearSwich  : MonoBehaviour
             score -= 5;//减5分
             scoretext.text = score.ToString();//调用score.ToString()计分方法
         }
-        if (wipersw2 == 1 && audiovar == 19 && !bbic.isPlaying)
+        if (audiovar == 19 && !bbic.isPlaying)
         {
             wipersoff.Play();
             audiovar = 20;
@@ -1985,7 +1995,7 @@ public class GearSwich  : MonoBehaviour
             score -= 5;//减5分
             scoretext.text = score.ToString();//调用score.ToString()计分方法
             gamjumtxt.text = "在测试中熄火。";
-            gamjumtxt2.text = "-3分";
+            gamjumtxt2.text = "-5分";
         }
         if (number == 18)
         {
@@ -2764,9 +2774,7 @@ public class GearSwich  : MonoBehaviour
         }
     }
     /// <summary>
-    /// CancelInvoke cancels every pending Invoke on this component, not just SafebeltOff. That
-    /// includes EndInvoke, SpeedIvk, SpeedMessage2 and EnginChk. The belt prompt plays only at step
-    /// 0.
+    /// The belt prompt plays only at step 0.
     /// </summary>
     public void safebeltswf() //安全带开关
     {
@@ -2785,7 +2793,7 @@ public class GearSwich  : MonoBehaviour
             safebeltR2.SetActive(false);
             safebeltL.SetActive(true);
             safebeltR.SetActive(true);
-            CancelInvoke();
+            CancelInvoke("SafebeltOff");
             Invoke("SafebeltOff", 6f);
             safebeltLAni.speed = 1f; //动画
             safebeltLAni.Play(0); //动画
@@ -2804,7 +2812,7 @@ public class GearSwich  : MonoBehaviour
             safebeltR2.SetActive(true);
             safebeltL.SetActive(false);
             safebeltR.SetActive(false);
-            CancelInvoke();
+            CancelInvoke("SafebeltOff");
             Invoke("SafebeltOff", 6f);
             safebeltL2Ani.speed = 1f; //动画
             safebeltL2Ani.Play(0); //动画

@@ -778,7 +778,7 @@ public class SceneJuhang : MonoBehaviour
         if (number == 20)
         {//진로변경 금지장소 위반    
             gamjumtxt.text = "在禁止改变航向的地方改变航向";
-            gamjumtxt2.text = "-5分";
+            gamjumtxt2.text = "-7分";
         }
         if (number == 21)
         {//제동감속미숙    
@@ -874,7 +874,7 @@ public class SceneJuhang : MonoBehaviour
         if (number == 40)
         {//출발신호 불이행정지(위험방지 임시법 관련)    
             gamjumtxt.text = "扣除启动信号停止失败";
-            gamjumtxt2.text = "-5分";
+            gamjumtxt2.text = "-3分";
         }
         if (number == 41)
         {//기어조작위반(R)    
@@ -918,7 +918,7 @@ public class SceneJuhang : MonoBehaviour
         if (number == 2)
         { //좌회전신호위반            
             gamjumtxt.text = "在禁止改变航向的地方改变航向";
-            gamjumtxt2.text = "-7分";
+            gamjumtxt2.text = "-5分";
         }
         if (number == 3)
         { //직진경로이탈            

@@ -198,9 +198,9 @@ namespace UnityEngine
             invokes.Add(new Invocation { method = methodName, due = Engine.time + time, rate = repeatRate });
         }
 
-        public void CancelInvoke()
+        public void CancelInvoke(string methodName)
         {
-            invokes.Clear();
+            invokes.RemoveAll(i => i.method == methodName);
         }
 
         /// <summary>Runs the routine at once up to its first yield, then on later frames.</summary>

@@ -181,18 +181,74 @@ public class DriveTests : Play
         Assert.Equal(0f, Time.timeScale);
     }
 
-    [Fact]
-    public void GearTestTimesOut()
+    /// <summary>The function course at the gear test's first step.</summary>
+    static GearSwich GearTest(int car = 0)
     {
-        GearSwich gear = Drive("Car_Drive_Ginung");
+        GearSwich gear = Drive("Car_Drive_Ginung", car);
         gear.safebeltswf();
         Wait(1.1f);
         gear.keysw();
         Wait(2.1f);
+        return gear;
+    }
+
+    [Fact]
+    public void GearTestTimesOut()
+    {
+        GearSwich gear = GearTest();
         Assert.Equal("踩下刹车以更换挡位。", gear.helptext.text);
         Wait(10);
         Assert.Equal(95, gear.score);
         Assert.Equal("未能在给定时间内完成操作。", gear.gamjumtxt.text);
+        // One miss costs 5 once, whatever gear the car was left in.
+        gear.gamjumokwin();
+        gear = GearTest(1);
+        gear.imt6.GearNum = 2;
+        Wait(10);
+        Assert.Equal(95, gear.score);
+        gear.gamjumokwin();
+        gear = GearTest();
+        gear.slider.value = 2;
+        Wait(11);
+        gear.gamjumokwin();
+        Wait(0.2f);
+        Assert.Equal(8, gear.audiovar);
+        Assert.Equal(95, gear.score);
+    }
+
+    [Fact]
+    public void LightAndWiperStepsMoveOnWhateverIsSwitched()
+    {
+        GearSwich gear = GearTest();
+        gear.imt.brakeenter();
+        gear.slider.value = 3;
+        Wait(Frame);
+        gear.slider.value = 0;
+        gear.imt.brakeexit();
+        Wait(1.2f);
+        gear.lightSW();
+        Wait(1.1f);
+        gear.lightupSW();
+        Wait(1.1f);
+        gear.lightSW();
+        Wait(Frame);
+        Assert.Equal(12, gear.audiovar);
+        gear.lightupSW();
+        Wait(5);
+        Assert.Equal(13, gear.audiovar);
+        Assert.Equal(95, gear.score);
+        Assert.False(gear.headlightL.enabled);
+        gear.gamjumokwin();
+        Wait(7);
+        gear.gamjumokwin();
+        Wait(2.1f);
+        gear.wiperSW();
+        Wait(Frame);
+        Assert.Equal(19, gear.audiovar);
+        gear.wiperSW();
+        Wait(1);
+        Assert.Equal(21, gear.audiovar);
+        Assert.Equal(85, gear.score);
     }
 
     [Fact]

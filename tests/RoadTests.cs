@@ -142,6 +142,18 @@ public class RoadTests : Play
     }
 
     [Fact]
+    public void PanelShowsThePointsTaken()
+    {
+        SceneJuhang course = Road();
+        foreach (int fault in new[] { 5, 20, 40 })
+        {
+            int before = course.score;
+            course.Gamjum(fault);
+            Assert.Equal("-" + (before - course.score) + "分", course.gamjumtxt2.text);
+        }
+    }
+
+    [Fact]
     public void FaultFreezesAfterItsSoundUntilOk()
     {
         SceneJuhang course = Road();
