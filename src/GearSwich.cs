@@ -2741,15 +2741,11 @@ public class GearSwich  : MonoBehaviour
         if (wiper1.transform.rotation.z < 0.9f && wipersw == 0 && wipersw2 == 1)
         {
             Quaternion rotation = wiper1.transform.rotation;
-            float z = rotation.z + Time.deltaTime * 1.3f;
-            Quaternion swizzle = wiper1.transform.rotation;
-            swizzle.z = z;
-            wiper1.transform.rotation = swizzle;
+            rotation.z += Time.deltaTime * 1.3f;
+            wiper1.transform.rotation = rotation;
             Quaternion rotation2 = wiper2.transform.rotation;
-            float z2 = rotation2.z + Time.deltaTime * 1.3f;
-            Quaternion swizzle2 = wiper2.transform.rotation;
-            swizzle2.z = z2;
-            wiper2.transform.rotation = swizzle2;
+            rotation2.z += Time.deltaTime * 1.3f;
+            wiper2.transform.rotation = rotation2;
         }
         else if (wiper1.transform.rotation.z > 0.9f)
         {
@@ -2757,16 +2753,12 @@ public class GearSwich  : MonoBehaviour
         }
         if (wiper1.transform.rotation.z > 0f && wipersw == 1 && wipersw2 == 1)
         {
-            Quaternion eulerAngles = wiper1.transform.rotation;
-            float z3 = eulerAngles.z - Time.deltaTime * 1.3f;
-            Quaternion angle = wiper1.transform.rotation;
-            angle.z = z3;
-            wiper1.transform.rotation = angle;
-            Quaternion eulerAngles2 = wiper2.transform.rotation;
-            float z4 = eulerAngles2.z - Time.deltaTime * 1.3f;
-            Quaternion angle2 = wiper2.transform.rotation;
-            angle2.z = z4;
-            wiper2.transform.rotation = angle2;
+            Quaternion rotation = wiper1.transform.rotation;
+            rotation.z -= Time.deltaTime * 1.3f;
+            wiper1.transform.rotation = rotation;
+            Quaternion rotation2 = wiper2.transform.rotation;
+            rotation2.z -= Time.deltaTime * 1.3f;
+            wiper2.transform.rotation = rotation2;
         }
         else if (wiper1.transform.rotation.z < 0f)
         {
