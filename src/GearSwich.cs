@@ -403,7 +403,7 @@ public class GearSwich  : MonoBehaviour
         }
         if (SpeedCom != imt.currentSpeed)//当前速度不等于速度
         {
-            speedtext.text = (imt.currentSpeed).ToString();
+            speedtext.text = imt.currentSpeed.ToString();
             SpeedCom = imt.currentSpeed;
         }
         // Step machine for scene 0. audiovar is the current step, and each block fires once
@@ -517,7 +517,6 @@ public class GearSwich  : MonoBehaviour
                         helptext.text = "未停入停车线，测试不合格。";
                         helptext.fontSize = 30; //字体大小
                         timertext.text = string.Empty;
-                        timertext.text = string.Empty;
                     }
                 }
                 // If the countdown runs out and the car is not yet in slider 0 with sidegearswnum
@@ -557,7 +556,6 @@ public class GearSwich  : MonoBehaviour
                                 silkyuck.Play();
                                 helptext.text = "未停入停车线，测试不合格。";
                                 helptext.fontSize = 30; //字体大小
-                                timertext.text = string.Empty;
                                 timertext.text = string.Empty;
                             }
                         }
@@ -705,7 +703,6 @@ public class GearSwich  : MonoBehaviour
                     helptext.text = "未发动引擎。"; //文本
                     helptext.fontSize = 30; //字体大小
                     timertext.text = string.Empty;//计时器文字删除
-                    timertext.text = string.Empty;
                     audiovar = 4444; //没有发动引擎
                 }
             }
@@ -786,7 +783,7 @@ public class GearSwich  : MonoBehaviour
         }
         // Only when Buttoncheck is 100 (the default) or 0: any light, wiper, released handbrake or
         // throttle input during this phase is penalised once, guarded by gamjumsw.
-        if (!SaveData2.Equals(1) && !SaveData2.Equals(2)) //普通车
+        if (SaveData2 != 1 && SaveData2 != 2) //普通车
         {
             if (Buttoncheck == 100 || Buttoncheck == 0)//100或0  
             {        
@@ -836,7 +833,7 @@ public class GearSwich  : MonoBehaviour
         // frozen.
         if (audiovar == 3 && !geartest.isPlaying && !geartest1jong.isPlaying && Time.timeScale == 1f)
         {
-            if (!SaveData2.Equals(1) && !SaveData2.Equals(2)) //普通车
+            if (SaveData2 != 1 && SaveData2 != 2) //普通车
             {
                 pointer7.SetActive(true); //点7开
                 pointer9.SetActive(true); //点9开

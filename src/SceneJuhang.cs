@@ -125,7 +125,7 @@ public class SceneJuhang : MonoBehaviour
     {
         // Keeps the screen from dimming or locking during a drive, when there may be no touch
         // input for a long time.
-        Screen.sleepTimeout = (SleepTimeout.NeverSleep); //화면잠금 방지
+        Screen.sleepTimeout = SleepTimeout.NeverSleep; //화면잠금 방지
         // Forces 1280x720 fullscreen every time this object wakes.
         Screen.SetResolution(1280, 720, true);
         Main(); // the road course's setup: checkScene 0, keyready and Navi2RawImg
@@ -158,7 +158,7 @@ public class SceneJuhang : MonoBehaviour
         {
             gamjumkey = 0;//중복방지키 초기화
             Time.timeScale = 0; //정지        
-            AudioListener.pause = (true); //외부소리급정지	
+            AudioListener.pause = true; //외부소리급정지	
 
         }
     }
@@ -943,7 +943,7 @@ public class SceneJuhang : MonoBehaviour
         Button1.Play();
         gamjumokchk = 1; //감섬 멈출ㄹ때 Ok버튼을 누르면 체크
         Time.timeScale = 1; //재개
-        AudioListener.pause = (false); //외부소리재개	
+        AudioListener.pause = false; //외부소리재개	
         gamjumtxt.text = string.Empty;//삭제
         gamjumtxt2.text = string.Empty;//삭제
         PanelAnim.SetActive(false);//감점패널꺼줌
