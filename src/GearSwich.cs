@@ -251,9 +251,9 @@ public class GearSwich  : MonoBehaviour
         SaveData2 = PlayerPrefs.GetInt("carnum");
         randomvar = Random.Range(0, 2);
         slider.onValueChanged.AddListener((float _) =>ValueChangeCheck()); //滑块变更检查
-        UpCamera.GetComponent<Camera>().enabled = true; //上摄像机
+        UpCamera.enabled = true; //上摄像机
         UpCameraAudioL.enabled = true; //音频
-        DownCamera.GetComponent<Camera>().enabled = false; //下摄像机
+        DownCamera.enabled = false; //下摄像机
         DownCameraAudioL.enabled = false; //音频
         CanvasDOWN.SetActive(false); //下摄像机UI
         CanvasUP.SetActive(true); //上摄像机UI
@@ -2166,14 +2166,14 @@ public class GearSwich  : MonoBehaviour
         {
             imt7.CameraSWv = 0;
             GOUpCamera.SetActive(true); //上摄像机开
-            UpCamera.GetComponent<Camera>().enabled = true; //上摄像机开
+            UpCamera.enabled = true; //上摄像机开
             UpCameraAudioL.enabled = true; //上摄像机音频开
             imt.BackMirror.SetActive(true); //后视镜开
-            DownCamera.GetComponent<Camera>().enabled = false; //下摄像机关
+            DownCamera.enabled = false; //下摄像机关
             DownCameraAudioL.enabled = false; //下摄像机音频关
             CanvasUP.SetActive(true); //画布开
             CanvasDOWN.SetActive(false); //画布关
-            TopCamera.GetComponent<Camera>().enabled = false; //顶摄像机关
+            TopCamera.enabled = false; //顶摄像机关
             TopCameraAudioL.enabled = false; //顶摄像机音频关
             GOTopCamera.SetActive(false); //顶摄像机关
             if (SaveData2 == 5 || SaveData2 == 7)
@@ -2202,14 +2202,14 @@ public class GearSwich  : MonoBehaviour
         {
             imt7.CameraSWv = 1;
             GOUpCamera.SetActive(true); //上摄像机开
-            UpCamera.GetComponent<Camera>().enabled = true; //上摄像机开
+            UpCamera.enabled = true; //上摄像机开
             UpCameraAudioL.enabled = true; //上摄像机音频开
             imt.BackMirror.SetActive(false); //后视镜关
-            DownCamera.GetComponent<Camera>().enabled = false; //下摄像机关
+            DownCamera.enabled = false; //下摄像机关
             DownCameraAudioL.enabled = false; //下摄像机音频关
             CanvasUP.SetActive(false); //画布关
             CanvasDOWN.SetActive(false); //画布关
-            TopCamera.GetComponent<Camera>().enabled = false;  //顶摄像机关
+            TopCamera.enabled = false;  //顶摄像机关
             TopCameraAudioL.enabled = false; //顶摄像机音频关
             GOTopCamera.SetActive(false); //顶摄像机关
             if (SaveData2 == 5 || SaveData2 == 7)
@@ -2237,14 +2237,14 @@ public class GearSwich  : MonoBehaviour
         else if (SWCameraV == 2)
         {
             imt7.CameraSWv = 0;
-            TopCamera.GetComponent<Camera>().enabled = true; //顶摄像机开
+            TopCamera.enabled = true; //顶摄像机开
             TopCameraAudioL.enabled = true; //顶摄像机音频开
             imt.BackMirror.SetActive(false); //后视镜关
             GOTopCamera.SetActive(true); //顶摄像机开
             GOUpCamera.SetActive(false); //上摄像机关
-            UpCamera.GetComponent<Camera>().enabled = false;  //上摄像机关
+            UpCamera.enabled = false;  //上摄像机关
             UpCameraAudioL.enabled = false; //上摄像机音频关
-            DownCamera.GetComponent<Camera>().enabled = false; //下摄像机关
+            DownCamera.enabled = false; //下摄像机关
             DownCameraAudioL.enabled = false; //下摄像机音频关
             CanvasUP.SetActive(false); //画布关
             CanvasDOWN.SetActive(false); //画布关
@@ -2273,15 +2273,15 @@ public class GearSwich  : MonoBehaviour
         else if (SWCameraV == 3)
         {
             imt7.CameraSWv = 0;
-            UpCamera.GetComponent<Camera>().enabled = false; //上摄像机关
+            UpCamera.enabled = false; //上摄像机关
             UpCameraAudioL.enabled = false; //上摄像机音频关
             GOUpCamera.SetActive(false); //上摄像机关
-            DownCamera.GetComponent<Camera>().enabled = true; //下摄像机开
+            DownCamera.enabled = true; //下摄像机开
             DownCameraAudioL.enabled = true; //下摄像机音频开
             imt.BackMirror.SetActive(true); //后视镜开
             CanvasUP.SetActive(false); //画布关
             CanvasDOWN.SetActive(true); //画布开
-            TopCamera.GetComponent<Camera>().enabled = false; //顶摄像机关
+            TopCamera.enabled = false; //顶摄像机关
             TopCameraAudioL.enabled = false; //顶摄像机音频关
             GOTopCamera.SetActive(false); //顶摄像机关
             if(SaveData2 == 5 || SaveData2 == 7)
@@ -2528,35 +2528,35 @@ public class GearSwich  : MonoBehaviour
     /// </summary>
     public IEnumerator allowlight() //转向灯
     {
-        LensFL.GetComponent<SpriteRenderer>().enabled = true; //镜头渲染器
-        LensRL.GetComponent<SpriteRenderer>().enabled = true; //镜头渲染器
+        LensFL.enabled = true; //镜头渲染器
+        LensRL.enabled = true; //镜头渲染器
         yield return new WaitForSeconds(0.5f);
-        LensFL.GetComponent<SpriteRenderer>().enabled = false;  //镜头渲染器
-        LensRL.GetComponent<SpriteRenderer>().enabled = false;  //镜头渲染器
+        LensFL.enabled = false;  //镜头渲染器
+        LensRL.enabled = false;  //镜头渲染器
         yield return new WaitForSeconds(0.5f);
         StartCoroutine("allowlight"); //转向灯
     }
     public IEnumerator allowlight2() //转向灯2
     {
-        LensFR.GetComponent<SpriteRenderer>().enabled = true; //镜头渲染器
-        LensRR.GetComponent<SpriteRenderer>().enabled = true; //镜头渲染器
+        LensFR.enabled = true; //镜头渲染器
+        LensRR.enabled = true; //镜头渲染器
         yield return new WaitForSeconds(0.5f);
-        LensFR.GetComponent<SpriteRenderer>().enabled = false;  //镜头渲染器
-        LensRR.GetComponent<SpriteRenderer>().enabled = false;  //镜头渲染器
+        LensFR.enabled = false;  //镜头渲染器
+        LensRR.enabled = false;  //镜头渲染器
         yield return new WaitForSeconds(0.5f);
         StartCoroutine("allowlight2"); //转向灯2
     }
     public IEnumerator dangerlightF() //危险灯
     {
-        LensFR.GetComponent<SpriteRenderer>().enabled = true; //镜头渲染器
-        LensRR.GetComponent<SpriteRenderer>().enabled = true; //镜头渲染器
-        LensFL.GetComponent<SpriteRenderer>().enabled = true; //镜头渲染器
-        LensRL.GetComponent<SpriteRenderer>().enabled = true; //镜头渲染器
+        LensFR.enabled = true; //镜头渲染器
+        LensRR.enabled = true; //镜头渲染器
+        LensFL.enabled = true; //镜头渲染器
+        LensRL.enabled = true; //镜头渲染器
         yield return new WaitForSeconds(0.5f);
-        LensFR.GetComponent<SpriteRenderer>().enabled = false;  //镜头渲染器
-        LensRR.GetComponent<SpriteRenderer>().enabled = false;  //镜头渲染器
-        LensFL.GetComponent<SpriteRenderer>().enabled = false;  //镜头渲染器
-        LensRL.GetComponent<SpriteRenderer>().enabled = false;  //镜头渲染器
+        LensFR.enabled = false;  //镜头渲染器
+        LensRR.enabled = false;  //镜头渲染器
+        LensFL.enabled = false;  //镜头渲染器
+        LensRL.enabled = false;  //镜头渲染器
         yield return new WaitForSeconds(0.5f);
         StartCoroutine("dangerlightF"); //危险灯
     }
@@ -2572,8 +2572,8 @@ public class GearSwich  : MonoBehaviour
             ArrowSound.Play(); //方向灯声音
             arrowlight2 = 0; //右侧方向灯关
             StopCoroutine("allowlight2"); //停止协程
-            LensFR.GetComponent<SpriteRenderer>().enabled = false;  //镜头渲染器
-            LensRR.GetComponent<SpriteRenderer>().enabled = false;  //镜头渲染器
+            LensFR.enabled = false;  //镜头渲染器
+            LensRR.enabled = false;  //镜头渲染器
             arrowlight1 = 1; //左侧方向灯开
             StartCoroutine("allowlight"); //协程
             arrow1.sprite = arrowlon; //UI
@@ -2585,8 +2585,8 @@ public class GearSwich  : MonoBehaviour
             StopCoroutine("allowlight"); //停止协程
             arrow1.sprite = arrowloff; //UI
             ArrowSound.Stop();
-            LensFL.GetComponent<SpriteRenderer>().enabled = false;  //镜头渲染器
-            LensRL.GetComponent<SpriteRenderer>().enabled = false;  //镜头渲染器
+            LensFL.enabled = false;  //镜头渲染器
+            LensRL.enabled = false;  //镜头渲染器
         }
     }
     public void allowlightSW2() //右转向灯开关
@@ -2597,8 +2597,8 @@ public class GearSwich  : MonoBehaviour
             ArrowSound.Play();
             arrowlight1 = 0; //左侧方向灯关
             StopCoroutine("allowlight"); //停止协程
-            LensFL.GetComponent<SpriteRenderer>().enabled = false;  //镜头渲染器
-            LensRL.GetComponent<SpriteRenderer>().enabled = false;  //镜头渲染器
+            LensFL.enabled = false;  //镜头渲染器
+            LensRL.enabled = false;  //镜头渲染器
             arrowlight2 = 1; //右侧方向灯开
             StartCoroutine("allowlight2"); //右箭头灯光开
             arrow2.sprite = arrowron; //右侧方向灯开
@@ -2610,8 +2610,8 @@ public class GearSwich  : MonoBehaviour
             StopCoroutine("allowlight2");
             arrow2.sprite = arrowroff; //右侧方向灯关
             ArrowSound.Stop();
-            LensFR.GetComponent<SpriteRenderer>().enabled = false;  //镜头渲染器
-            LensRR.GetComponent<SpriteRenderer>().enabled = false;  //镜头渲染器
+            LensFR.enabled = false;  //镜头渲染器
+            LensRR.enabled = false;  //镜头渲染器
         }
     }
     /// <summary>
@@ -2629,10 +2629,10 @@ public class GearSwich  : MonoBehaviour
             arrowlight2 = 0; //右箭头灯光关闭
             StopCoroutine("allowlight"); //停止协程
             StopCoroutine("allowlight2"); //停止协程
-            LensFL.GetComponent<SpriteRenderer>().enabled = false;  //镜头渲染器
-            LensRL.GetComponent<SpriteRenderer>().enabled = false;  //镜头渲染器
-            LensFR.GetComponent<SpriteRenderer>().enabled = false;  //镜头渲染器
-            LensRR.GetComponent<SpriteRenderer>().enabled = false;  //镜头渲染器
+            LensFL.enabled = false;  //镜头渲染器
+            LensRL.enabled = false;  //镜头渲染器
+            LensFR.enabled = false;  //镜头渲染器
+            LensRR.enabled = false;  //镜头渲染器
             dangerlight = 1; //危险灯开
             StartCoroutine("dangerlightF"); //协程
             arrow2.sprite = arrowroff; //UI
@@ -2644,10 +2644,10 @@ public class GearSwich  : MonoBehaviour
             dangerobject.sprite = dangeroff; //UI
             dangerlight = 0; //危险灯关
             StopCoroutine("dangerlightF"); //停止协程
-            LensFL.GetComponent<SpriteRenderer>().enabled = false;  //镜头渲染器
-            LensRL.GetComponent<SpriteRenderer>().enabled = false;  //镜头渲染器
-            LensFR.GetComponent<SpriteRenderer>().enabled = false;  //镜头渲染器
-            LensRR.GetComponent<SpriteRenderer>().enabled = false;  //镜头渲染器
+            LensFL.enabled = false;  //镜头渲染器
+            LensRL.enabled = false;  //镜头渲染器
+            LensFR.enabled = false;  //镜头渲染器
+            LensRR.enabled = false;  //镜头渲染器
         }
     }
     public void wiperSW() //雨刷开关
@@ -2678,10 +2678,10 @@ public class GearSwich  : MonoBehaviour
         Button1.Play();
         if (lightsw == 0 && keyswnum == 1)
         {
-            headlightR.GetComponent<Light>().enabled = true; //点开
-            headlightL.GetComponent<Light>().enabled = true; //点开
-            headlightR.GetComponent<Light>().range = 15f;
-            headlightL.GetComponent<Light>().range = 15f;
+            headlightR.enabled = true; //点开
+            headlightL.enabled = true; //点开
+            headlightR.range = 15f;
+            headlightL.range = 15f;
             headlightRT.transform.localRotation = Quaternion.Euler(65f, 0f, 0f); //headlightRT
             headlightLT.transform.localRotation = Quaternion.Euler(65f, 0f, 0f); //headlightLT
             lightsw = 1; 
@@ -2693,10 +2693,10 @@ public class GearSwich  : MonoBehaviour
         }
         else
         {
-            headlightR.GetComponent<Light>().enabled = false; //点关
-            headlightL.GetComponent<Light>().enabled = false; //点关
-            headlightR.GetComponent<Light>().range = 15f;
-            headlightL.GetComponent<Light>().range = 15f;
+            headlightR.enabled = false; //点关
+            headlightL.enabled = false; //点关
+            headlightR.range = 15f;
+            headlightL.range = 15f;
             lightsw = 0; 
             lightupsw = 0; 
             lightobject.sprite = lightoff; //UI
@@ -2708,10 +2708,10 @@ public class GearSwich  : MonoBehaviour
         Button1.Play();
         if (lightupsw == 0 && keyswnum == 1)
         {
-            headlightR.GetComponent<Light>().enabled = true; //点开
-            headlightL.GetComponent<Light>().enabled = true; //点开
-            headlightR.GetComponent<Light>().range = 20f;
-            headlightL.GetComponent<Light>().range = 20f;
+            headlightR.enabled = true; //点开
+            headlightL.enabled = true; //点开
+            headlightR.range = 20f;
+            headlightL.range = 20f;
             headlightRT.transform.localRotation = Quaternion.Euler(50f, 0f, 0f); //headlightRT
             headlightLT.transform.localRotation = Quaternion.Euler(50f, 0f, 0f); //headlightLT
             lightupsw = 1; lightsw = 0; lightupobject.sprite = lightupon; //UI
@@ -2720,10 +2720,10 @@ public class GearSwich  : MonoBehaviour
         }
         else
         {
-            headlightR.GetComponent<Light>().enabled = false; //点关
-            headlightL.GetComponent<Light>().enabled = false; //点关
-            headlightR.GetComponent<Light>().range = 15f;
-            headlightL.GetComponent<Light>().range = 15f;
+            headlightR.enabled = false; //点关
+            headlightL.enabled = false; //点关
+            headlightR.range = 15f;
+            headlightL.range = 15f;
             lightupsw = 0; lightsw = 0; lightupobject.sprite = lightupoff; //UI
             lightupswnum = 0; 
             
