@@ -2112,24 +2112,24 @@ public class GearSwich  : MonoBehaviour
         if (number == 45 || number == 46)
         {
             PanelAnim.SetActive(true);
-            ButtonCh1.gameObject.SetActive(false);
-            ButtonCh2.gameObject.SetActive(false);
-            ButtonCh3.gameObject.SetActive(true);
+            ButtonCh1.SetActive(false);
+            ButtonCh2.SetActive(false);
+            ButtonCh3.SetActive(true);
             Time.timeScale = 0f;
         }
         else if (number == 21 || number == 5 || number == 6 || number == 9 || number == 12 || number == 10 || number == 47 || number == 48 || number == 49 || number == 50)
         {
             PanelAnim.SetActive(true);
-            ButtonCh1.gameObject.SetActive(true);
-            ButtonCh2.gameObject.SetActive(true);
-            ButtonCh3.gameObject.SetActive(true);
+            ButtonCh1.SetActive(true);
+            ButtonCh2.SetActive(true);
+            ButtonCh3.SetActive(true);
             Time.timeScale = 0f;
         }
         else
         {
-            ButtonCh1.gameObject.SetActive(true);
-            ButtonCh2.gameObject.SetActive(false);
-            ButtonCh3.gameObject.SetActive(false);
+            ButtonCh1.SetActive(true);
+            ButtonCh2.SetActive(false);
+            ButtonCh3.SetActive(false);
             PanelAnim.SetActive(true);
             Time.timeScale = 0f;
         }

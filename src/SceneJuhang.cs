@@ -321,9 +321,9 @@ public class SceneJuhang : MonoBehaviour
                 gamjum.Play();
                 score -= 10;
                 scoretext.text = score.ToString();
-                ButtonCh.gameObject.SetActive(true);
-                ButtonCh2.gameObject.SetActive(false);
-                ButtonCh3.gameObject.SetActive(false);
+                ButtonCh.SetActive(true);
+                ButtonCh2.SetActive(false);
+                ButtonCh3.SetActive(false);
                 PanelAnim.SetActive(true);
                 gamjumwin(1);
             }
@@ -333,9 +333,9 @@ public class SceneJuhang : MonoBehaviour
                 silkyuck.Play();
                 score = 0;
                 scoretext.text = score.ToString();
-                ButtonCh.gameObject.SetActive(false);
-                ButtonCh2.gameObject.SetActive(true);
-                ButtonCh3.gameObject.SetActive(true);
+                ButtonCh.SetActive(false);
+                ButtonCh2.SetActive(true);
+                ButtonCh3.SetActive(true);
                 PanelAnim.SetActive(true);
                 gamjumwin(12);
             }
@@ -345,9 +345,9 @@ public class SceneJuhang : MonoBehaviour
                 gamjum.Play();
                 score -= 5;
                 scoretext.text = score.ToString();
-                ButtonCh.gameObject.SetActive(true);
-                ButtonCh2.gameObject.SetActive(false);
-                ButtonCh3.gameObject.SetActive(false);
+                ButtonCh.SetActive(true);
+                ButtonCh2.SetActive(false);
+                ButtonCh3.SetActive(false);
                 PanelAnim.SetActive(true);
                 gamjumwin(14);
             }
@@ -357,9 +357,9 @@ public class SceneJuhang : MonoBehaviour
                 silkyuck.Play();
                 score = 0;
                 scoretext.text = score.ToString();
-                ButtonCh.gameObject.SetActive(false);
-                ButtonCh2.gameObject.SetActive(true);
-                ButtonCh3.gameObject.SetActive(true);
+                ButtonCh.SetActive(false);
+                ButtonCh2.SetActive(true);
+                ButtonCh3.SetActive(true);
                 PanelAnim.SetActive(true);
                 gamjumwin(15);
             }
@@ -369,9 +369,9 @@ public class SceneJuhang : MonoBehaviour
                 silkyuck.Play();
                 score = 0;
                 scoretext.text = score.ToString();
-                ButtonCh.gameObject.SetActive(false);
-                ButtonCh2.gameObject.SetActive(true);
-                ButtonCh3.gameObject.SetActive(true);
+                ButtonCh.SetActive(false);
+                ButtonCh2.SetActive(true);
+                ButtonCh3.SetActive(true);
                 PanelAnim.SetActive(true);
                 gamjumwin(16);
             }
@@ -380,9 +380,9 @@ public class SceneJuhang : MonoBehaviour
                 gamjum.Play();
                 score -= 5;
                 scoretext.text = score.ToString();
-                ButtonCh.gameObject.SetActive(true);
-                ButtonCh2.gameObject.SetActive(false);
-                ButtonCh3.gameObject.SetActive(false);
+                ButtonCh.SetActive(true);
+                ButtonCh2.SetActive(false);
+                ButtonCh3.SetActive(false);
                 PanelAnim.SetActive(true);
                 gamjumwin(17);
             }
@@ -391,9 +391,9 @@ public class SceneJuhang : MonoBehaviour
                 silkyuck.Play();
                 score = 0;
                 scoretext.text = score.ToString();
-                ButtonCh.gameObject.SetActive(false);
-                ButtonCh2.gameObject.SetActive(true);
-                ButtonCh3.gameObject.SetActive(true);
+                ButtonCh.SetActive(false);
+                ButtonCh2.SetActive(true);
+                ButtonCh3.SetActive(true);
                 PanelAnim.SetActive(true);
                 gamjumwin(18);
 
@@ -403,9 +403,9 @@ public class SceneJuhang : MonoBehaviour
                 gamjum.Play();
                 score -= 7;
                 scoretext.text = score.ToString();
-                ButtonCh.gameObject.SetActive(true);
-                ButtonCh2.gameObject.SetActive(false);
-                ButtonCh3.gameObject.SetActive(false);
+                ButtonCh.SetActive(true);
+                ButtonCh2.SetActive(false);
+                ButtonCh3.SetActive(false);
                 PanelAnim.SetActive(true);
                 gamjumwin(19);
             }
@@ -414,9 +414,9 @@ public class SceneJuhang : MonoBehaviour
                 gamjum.Play();
                 score -= 7;
                 scoretext.text = score.ToString();
-                ButtonCh.gameObject.SetActive(true);
-                ButtonCh2.gameObject.SetActive(false);
-                ButtonCh3.gameObject.SetActive(false);
+                ButtonCh.SetActive(true);
+                ButtonCh2.SetActive(false);
+                ButtonCh3.SetActive(false);
                 PanelAnim.SetActive(true);
                 gamjumwin(20);
             }
@@ -425,9 +425,9 @@ public class SceneJuhang : MonoBehaviour
                 gamjum.Play();
                 score -= 7;
                 scoretext.text = score.ToString();
-                ButtonCh.gameObject.SetActive(true);
-                ButtonCh2.gameObject.SetActive(false);
-                ButtonCh3.gameObject.SetActive(false);
+                ButtonCh.SetActive(true);
+                ButtonCh2.SetActive(false);
+                ButtonCh3.SetActive(false);
                 PanelAnim.SetActive(true);
                 gamjumwin(21);
             }
@@ -436,9 +436,9 @@ public class SceneJuhang : MonoBehaviour
                 gamjum.Play();
                 score -= 5;
                 scoretext.text = score.ToString();
-                ButtonCh.gameObject.SetActive(true);
-                ButtonCh2.gameObject.SetActive(false);
-                ButtonCh3.gameObject.SetActive(false);
+                ButtonCh.SetActive(true);
+                ButtonCh2.SetActive(false);
+                ButtonCh3.SetActive(false);
                 PanelAnim.SetActive(true);
                 gamjumwin(22);
             }
@@ -447,9 +447,9 @@ public class SceneJuhang : MonoBehaviour
                 gamjum.Play();
                 score -= 10;
                 scoretext.text = score.ToString();
-                ButtonCh.gameObject.SetActive(true);
-                ButtonCh2.gameObject.SetActive(false);
-                ButtonCh3.gameObject.SetActive(false);
+                ButtonCh.SetActive(true);
+                ButtonCh2.SetActive(false);
+                ButtonCh3.SetActive(false);
                 PanelAnim.SetActive(true);
                 gamjumwin(23);
             }
@@ -458,9 +458,9 @@ public class SceneJuhang : MonoBehaviour
                 gamjum.Play();
                 score -= 10;
                 scoretext.text = score.ToString();
-                ButtonCh.gameObject.SetActive(true);
-                ButtonCh2.gameObject.SetActive(false);
-                ButtonCh3.gameObject.SetActive(false);
+                ButtonCh.SetActive(true);
+                ButtonCh2.SetActive(false);
+                ButtonCh3.SetActive(false);
                 PanelAnim.SetActive(true);
                 gamjumwin(24);
             }
@@ -469,9 +469,9 @@ public class SceneJuhang : MonoBehaviour
                 gamjum.Play();
                 score -= 7;
                 scoretext.text = score.ToString();
-                ButtonCh.gameObject.SetActive(true);
-                ButtonCh2.gameObject.SetActive(false);
-                ButtonCh3.gameObject.SetActive(false);
+                ButtonCh.SetActive(true);
+                ButtonCh2.SetActive(false);
+                ButtonCh3.SetActive(false);
                 PanelAnim.SetActive(true);
                 gamjumwin(25);
             }
@@ -480,9 +480,9 @@ public class SceneJuhang : MonoBehaviour
                 gamjum.Play();
                 score -= 7;
                 scoretext.text = score.ToString();
-                ButtonCh.gameObject.SetActive(true);
-                ButtonCh2.gameObject.SetActive(false);
-                ButtonCh3.gameObject.SetActive(false);
+                ButtonCh.SetActive(true);
+                ButtonCh2.SetActive(false);
+                ButtonCh3.SetActive(false);
                 PanelAnim.SetActive(true);
                 gamjumwin(26);
             }
@@ -491,9 +491,9 @@ public class SceneJuhang : MonoBehaviour
                 silkyuck.Play();
                 score = 0;
                 scoretext.text = score.ToString();
-                ButtonCh.gameObject.SetActive(false);
-                ButtonCh2.gameObject.SetActive(true);
-                ButtonCh3.gameObject.SetActive(true);
+                ButtonCh.SetActive(false);
+                ButtonCh2.SetActive(true);
+                ButtonCh3.SetActive(true);
                 PanelAnim.SetActive(true);
                 gamjumwin(28);
             }
@@ -502,9 +502,9 @@ public class SceneJuhang : MonoBehaviour
                 gamjum.Play();
                 score -= 7;
                 scoretext.text = score.ToString();
-                ButtonCh.gameObject.SetActive(true);
-                ButtonCh2.gameObject.SetActive(false);
-                ButtonCh3.gameObject.SetActive(false);
+                ButtonCh.SetActive(true);
+                ButtonCh2.SetActive(false);
+                ButtonCh3.SetActive(false);
                 PanelAnim.SetActive(true);
                 gamjumwin(29);
             }
@@ -513,9 +513,9 @@ public class SceneJuhang : MonoBehaviour
                 gamjum.Play();
                 score -= 7;
                 scoretext.text = score.ToString();
-                ButtonCh.gameObject.SetActive(true);
-                ButtonCh2.gameObject.SetActive(false);
-                ButtonCh3.gameObject.SetActive(false);
+                ButtonCh.SetActive(true);
+                ButtonCh2.SetActive(false);
+                ButtonCh3.SetActive(false);
                 PanelAnim.SetActive(true);
                 gamjumwin(30);
             }
@@ -524,9 +524,9 @@ public class SceneJuhang : MonoBehaviour
                 gamjum.Play();
                 score -= 7;
                 scoretext.text = score.ToString();
-                ButtonCh.gameObject.SetActive(true);
-                ButtonCh2.gameObject.SetActive(false);
-                ButtonCh3.gameObject.SetActive(false);
+                ButtonCh.SetActive(true);
+                ButtonCh2.SetActive(false);
+                ButtonCh3.SetActive(false);
                 PanelAnim.SetActive(true);
                 gamjumwin(31);
             }
@@ -536,9 +536,9 @@ public class SceneJuhang : MonoBehaviour
                 gamjum.Play();
                 score -= 7;
                 scoretext.text = score.ToString();
-                ButtonCh.gameObject.SetActive(true);
-                ButtonCh2.gameObject.SetActive(false);
-                ButtonCh3.gameObject.SetActive(false);
+                ButtonCh.SetActive(true);
+                ButtonCh2.SetActive(false);
+                ButtonCh3.SetActive(false);
                 PanelAnim.SetActive(true);
                 gamjumwin(32);
             }
@@ -548,9 +548,9 @@ public class SceneJuhang : MonoBehaviour
                 gamjum.Play();
                 score -= 7;
                 scoretext.text = score.ToString();
-                ButtonCh.gameObject.SetActive(true);
-                ButtonCh2.gameObject.SetActive(false);
-                ButtonCh3.gameObject.SetActive(false);
+                ButtonCh.SetActive(true);
+                ButtonCh2.SetActive(false);
+                ButtonCh3.SetActive(false);
                 PanelAnim.SetActive(true);
                 gamjumwin(33);
             }
@@ -559,9 +559,9 @@ public class SceneJuhang : MonoBehaviour
                 gamjum.Play();
                 score -= 7;
                 scoretext.text = score.ToString();
-                ButtonCh.gameObject.SetActive(true);
-                ButtonCh2.gameObject.SetActive(false);
-                ButtonCh3.gameObject.SetActive(false);
+                ButtonCh.SetActive(true);
+                ButtonCh2.SetActive(false);
+                ButtonCh3.SetActive(false);
                 PanelAnim.SetActive(true);
                 gamjumwin(34);
             }
@@ -571,9 +571,9 @@ public class SceneJuhang : MonoBehaviour
                 gamjum.Play();
                 score -= 7;
                 scoretext.text = score.ToString();
-                ButtonCh.gameObject.SetActive(true);
-                ButtonCh2.gameObject.SetActive(false);
-                ButtonCh3.gameObject.SetActive(false);
+                ButtonCh.SetActive(true);
+                ButtonCh2.SetActive(false);
+                ButtonCh3.SetActive(false);
                 PanelAnim.SetActive(true);
                 gamjumwin(35);
             }
@@ -582,9 +582,9 @@ public class SceneJuhang : MonoBehaviour
                 silkyuck.Play();
                 score = 0;
                 scoretext.text = score.ToString();
-                ButtonCh.gameObject.SetActive(false);
-                ButtonCh2.gameObject.SetActive(true);
-                ButtonCh3.gameObject.SetActive(true);
+                ButtonCh.SetActive(false);
+                ButtonCh2.SetActive(true);
+                ButtonCh3.SetActive(true);
                 PanelAnim.SetActive(true);
                 gamjumwin(36);
             }
@@ -593,9 +593,9 @@ public class SceneJuhang : MonoBehaviour
                 silkyuck.Play();
                 score = 0;
                 scoretext.text = score.ToString();
-                ButtonCh.gameObject.SetActive(false);
-                ButtonCh2.gameObject.SetActive(true);
-                ButtonCh3.gameObject.SetActive(true);
+                ButtonCh.SetActive(false);
+                ButtonCh2.SetActive(true);
+                ButtonCh3.SetActive(true);
                 PanelAnim.SetActive(true);
                 gamjumwin(37);
             }
@@ -604,9 +604,9 @@ public class SceneJuhang : MonoBehaviour
                 gamjum.Play();
                 score -= 5;
                 scoretext.text = score.ToString();
-                ButtonCh.gameObject.SetActive(true);
-                ButtonCh2.gameObject.SetActive(false);
-                ButtonCh3.gameObject.SetActive(false);
+                ButtonCh.SetActive(true);
+                ButtonCh2.SetActive(false);
+                ButtonCh3.SetActive(false);
                 PanelAnim.SetActive(true);
                 gamjumwin(39);
             }
@@ -615,9 +615,9 @@ public class SceneJuhang : MonoBehaviour
                 gamjum.Play();
                 score -= 3;
                 scoretext.text = score.ToString();
-                ButtonCh.gameObject.SetActive(true);
-                ButtonCh2.gameObject.SetActive(false);
-                ButtonCh3.gameObject.SetActive(false);
+                ButtonCh.SetActive(true);
+                ButtonCh2.SetActive(false);
+                ButtonCh3.SetActive(false);
                 PanelAnim.SetActive(true);
                 gamjumwin(40);
             }
@@ -626,9 +626,9 @@ public class SceneJuhang : MonoBehaviour
                 gamjum.Play();
                 score -= 3;
                 scoretext.text = score.ToString();
-                ButtonCh.gameObject.SetActive(true);
-                ButtonCh2.gameObject.SetActive(false);
-                ButtonCh3.gameObject.SetActive(false);
+                ButtonCh.SetActive(true);
+                ButtonCh2.SetActive(false);
+                ButtonCh3.SetActive(false);
                 PanelAnim.SetActive(true);
                 gamjumwin(41);
             }
@@ -637,9 +637,9 @@ public class SceneJuhang : MonoBehaviour
                 silkyuck.Play();
                 score = 0;
                 scoretext.text = score.ToString();
-                ButtonCh.gameObject.SetActive(false);
-                ButtonCh2.gameObject.SetActive(true);
-                ButtonCh3.gameObject.SetActive(true);
+                ButtonCh.SetActive(false);
+                ButtonCh2.SetActive(true);
+                ButtonCh3.SetActive(true);
                 PanelAnim.SetActive(true);
                 gamjumwin(42);
             }
@@ -648,9 +648,9 @@ public class SceneJuhang : MonoBehaviour
                 gamjum.Play();
                 score -= 3;
                 scoretext.text = score.ToString();
-                ButtonCh.gameObject.SetActive(true);
-                ButtonCh2.gameObject.SetActive(false);
-                ButtonCh3.gameObject.SetActive(false);
+                ButtonCh.SetActive(true);
+                ButtonCh2.SetActive(false);
+                ButtonCh3.SetActive(false);
                 PanelAnim.SetActive(true);
                 gamjumwin(43);
             }
@@ -659,9 +659,9 @@ public class SceneJuhang : MonoBehaviour
                 gamjum.Play();
                 score -= 5;
                 scoretext.text = score.ToString();
-                ButtonCh.gameObject.SetActive(true);
-                ButtonCh2.gameObject.SetActive(false);
-                ButtonCh3.gameObject.SetActive(false);
+                ButtonCh.SetActive(true);
+                ButtonCh2.SetActive(false);
+                ButtonCh3.SetActive(false);
                 PanelAnim.SetActive(true);
                 gamjumwin(44);
             }
@@ -669,9 +669,9 @@ public class SceneJuhang : MonoBehaviour
             { // 프리패스                    
                 endment2.Play();
                 scoretext.text = score.ToString();
-                ButtonCh.gameObject.SetActive(false);
-                ButtonCh2.gameObject.SetActive(false);
-                ButtonCh3.gameObject.SetActive(true);
+                ButtonCh.SetActive(false);
+                ButtonCh2.SetActive(false);
+                ButtonCh3.SetActive(true);
                 PanelAnim.SetActive(true);
                 gamjumwin(45);
             }
@@ -679,9 +679,9 @@ public class SceneJuhang : MonoBehaviour
             { // 70점미만                    
                 endment3.Play();
                 scoretext.text = score.ToString();
-                ButtonCh.gameObject.SetActive(false);
-                ButtonCh2.gameObject.SetActive(false);
-                ButtonCh3.gameObject.SetActive(true);
+                ButtonCh.SetActive(false);
+                ButtonCh2.SetActive(false);
+                ButtonCh3.SetActive(true);
                 PanelAnim.SetActive(true);
                 gamjumwin(46);
             }
@@ -690,9 +690,9 @@ public class SceneJuhang : MonoBehaviour
                 silkyuck.Play();
                 score = 0;
                 scoretext.text = score.ToString();
-                ButtonCh.gameObject.SetActive(false);
-                ButtonCh2.gameObject.SetActive(true);
-                ButtonCh3.gameObject.SetActive(true);
+                ButtonCh.SetActive(false);
+                ButtonCh2.SetActive(true);
+                ButtonCh3.SetActive(true);
                 PanelAnim.SetActive(true);
                 gamjumwin(47);
             }
@@ -703,9 +703,9 @@ public class SceneJuhang : MonoBehaviour
                 gamjum.Play();
                 score -= 5;
                 scoretext.text = score.ToString();
-                ButtonCh.gameObject.SetActive(true);
-                ButtonCh2.gameObject.SetActive(false);
-                ButtonCh3.gameObject.SetActive(false);
+                ButtonCh.SetActive(true);
+                ButtonCh2.SetActive(false);
+                ButtonCh3.SetActive(false);
                 PanelAnim.SetActive(true);
                 gamjumwin(2);
             }
