@@ -773,49 +773,49 @@ public class DemoManager : MonoBehaviour {
 
 		if (index != 1 && index != 2 && index != 3 && index != 6 && index != 7 && index != 9 && index != 12) {
 
-		float Color1 = sportsCars [index].transform.Find ("body").GetComponent<MeshRenderer> ().materials [0].color.g;
+		float bodyGreen = sportsCars [index].transform.Find ("body").GetComponent<MeshRenderer> ().materials [0].color.g;
 
 			// Maps the body colour's green channel back to a swatch index, since only the material
 			// colour survives repainting. Each swatch must have a distinct green value inside its
 			// narrow band; a colour matching no band leaves Collorno2 at its previous value, which
 			// is then saved.
-			if (Color1 > 0.823 && Color1 < 0.824 ) {
+			if (bodyGreen > 0.823 && bodyGreen < 0.824 ) {
 
 				Collorno2 = 0;
 
-		} else if ( Color1 > 0.141 && Color1 < 0.142) {
+		} else if ( bodyGreen > 0.141 && bodyGreen < 0.142) {
 
 				Collorno2 = 1;
 
-		} else if ( Color1 > 0.725 && Color1 < 0.726) {
+		} else if ( bodyGreen > 0.725 && bodyGreen < 0.726) {
 
 				Collorno2 = 2;
 
-		} else if ( Color1 > 0.392 && Color1 < 0.393) {
+		} else if ( bodyGreen > 0.392 && bodyGreen < 0.393) {
 
 				Collorno2 = 3;
 
-		} else if ( Color1 > 0.073 && Color1 < 0.074) {
+		} else if ( bodyGreen > 0.073 && bodyGreen < 0.074) {
 
 				Collorno2 = 4;
 
-		} else if ( Color1 > 0.145 && Color1 < 0.146) {
+		} else if ( bodyGreen > 0.145 && bodyGreen < 0.146) {
 
 				Collorno2 = 5;
 
-		} else if ( Color1 > 0.615 && Color1 < 0.616) {
+		} else if ( bodyGreen > 0.615 && bodyGreen < 0.616) {
 
 				Collorno2 = 6;
 
-		} else if ( Color1 > 0.156 && Color1 < 0.157) {
+		} else if ( bodyGreen > 0.156 && bodyGreen < 0.157) {
 
 				Collorno2 = 7;
 
-		} else if ( Color1 == 0) {
+		} else if ( bodyGreen == 0) {
 
 				Collorno2 = 8;
 
-		}else if ( Color1 == 1) {
+		}else if ( bodyGreen == 1) {
 
 				Collorno2 = 9;
 

@@ -3010,9 +3010,9 @@ public class GearSwich  : MonoBehaviour
     /// <summary>
     /// Hides the chapter markers, then jumps to the chosen chapter 1.1 s later.
     /// </summary>
-    public void ButtoncheckFun(int other) //检查值更新
+    public void ButtoncheckFun(int chapter) //检查值更新
     {
-        Buttoncheck = other; //检查值更新
+        Buttoncheck = chapter; //检查值更新
         endchro.SetActive(false);
         endchro1.SetActive(false);
         endchro2.SetActive(false);
